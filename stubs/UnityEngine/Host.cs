@@ -44,7 +44,7 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
-			foreach (GameObject o in objects)
+			foreach (GameObject o in objects.ToArray())
 				Kill(o);
 			objects.Clear(); destroys.Clear(); loads.Clear(); timers.Clear(); routines.Clear();
 			touching.Clear(); heldKeys.Clear(); Trace.Clear(); PlayerPrefs.values.Clear();

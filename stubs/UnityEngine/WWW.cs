@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: web requests (file:// URLs only; there is no network here),
-// textures and sprites.
+// Stand-in for the Unity engine: web requests (file:// URLs only, standing for the publisher's
+// server, so they fail while the device has no network), textures and sprites.
 using System;
 using System.IO;
 using System.Text;
@@ -15,8 +15,8 @@ namespace UnityEngine
 			this.url = url;
 			try
 			{
-				if (!url.StartsWith("file://"))
-					throw new IOException("no network here");
+				if (!url.StartsWith("file://") || Application.internetReachability == NetworkReachability.NotReachable)
+					throw new IOException("no network");
 				bytes = File.ReadAllBytes(new Uri(url).LocalPath);
 			}
 			catch (Exception e)
