@@ -8,7 +8,8 @@ public class PhongQuanaoControl : MonoBehaviour
 {
     public GameObject Tatchan,effMu,effAo,effTaquan;
     /// <summary>
-    /// Countdown in seconds; while it is at or above zero the smile sound is held back.
+    /// Countdown in seconds to the smile sound, which plays once when it runs out; zero means no
+    /// smile is waiting.
     /// </summary>
     private float timeSmile;
     public bool ChooseItemQuan,ChooseItemAo,ChooseItemMu;
@@ -19,8 +20,8 @@ public class PhongQuanaoControl : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Once timeSmile drops below zero, PlayAudioBabySmile is called on every frame until canSmile
-	/// restarts the countdown.
+	/// Counts down the timeSmile that canSmile starts, and calls PlayAudioBabySmile once when it runs
+	/// out.
 	/// </summary>
 	void Update () {
         if (canSmile)
@@ -30,14 +31,11 @@ public class PhongQuanaoControl : MonoBehaviour
             timeSmile = 1.2f;
             canSmile = false;
         }
-        if (timeSmile >= 0)
+        if (timeSmile > 0)
         {
             timeSmile -= Time.deltaTime;
-        }
-        else
-        {
-              
-            GameObject.Find("BG").GetComponent<SoundInGame>().PlayAudioBabySmile();
+            if (timeSmile <= 0)
+                GameObject.Find("BG").GetComponent<SoundInGame>().PlayAudioBabySmile();
         }
 	}
     /// <summary>
