@@ -28,7 +28,7 @@ public abstract class Play
 	{
 		Run("wait 6");
 		Application.LoadLevel(scene);
-		Host.Frames(2);
+		Run("wait 0.1");
 		Assert.Equal(scene, Application.loadedLevelName);
 	}
 
