@@ -123,10 +123,10 @@ public static class Scenes
 	}
 
 	// "Main Camera", keeping the banner shown.
-	static void Camera()
+	static void MainCamera()
 	{
 		GameObject camera = Obj("Main Camera", 0f, 0f, -10f);
-		camera.AddComponent<UnityEngine.Camera>();
+		camera.AddComponent<Camera>();
 		camera.AddComponent<FullScreen>();
 	}
 
@@ -134,7 +134,7 @@ public static class Scenes
 	static void Room()
 	{
 		Sounds(Art(Obj("BG", 0f, 0f, 10f), "bg"));
-		Camera();
+		MainCamera();
 	}
 
 	static void Intro()
@@ -151,7 +151,7 @@ public static class Scenes
 
 	static void Home()
 	{
-		Camera();
+		MainCamera();
 		GameObject music = Art(Box(Obj("BtMusic", 3f, 3f)), "music");
 		HomeCtrol toggle = music.AddComponent<HomeCtrol>();
 		toggle.sprite_music = Blank("music");
@@ -221,8 +221,7 @@ public static class Scenes
 		Screen1_Daugoi shampooUse = shampoo.AddComponent<Screen1_Daugoi>();
 		shampooUse.btHelp = help;
 		shampooUse.EffectAni = Foam("DaugoiEff", 0f, 2f, sponge, help);
-		shampooUse.EffectAni.AddComponent<Screen1_CheckFinishDaugoiAni>();
-		Screen1_CheckFinishDaugoiAni hairDone = shampooUse.EffectAni.GetComponent<Screen1_CheckFinishDaugoiAni>();
+		Screen1_CheckFinishDaugoiAni hairDone = shampooUse.EffectAni.AddComponent<Screen1_CheckFinishDaugoiAni>();
 		hairDone.bthelp = help;
 		hairDone.NextControl = sponge;
 

@@ -92,9 +92,8 @@ namespace UnityEngine
 			heldKeys.Clear();
 			Time.deltaTime = Step * Time.timeScale;
 
-			foreach (GameObject o in objects.ToArray())
-				if (o.activeInHierarchy)
-					Awaken(o);
+			foreach (MonoBehaviour b in Behaviours())
+				Wake(b);
 			foreach (MonoBehaviour b in Behaviours())
 				if (!b.started && b.enabled && b.gameObject.activeInHierarchy)
 				{
@@ -220,11 +219,16 @@ namespace UnityEngine
 		{
 			foreach (GameObject o in objects.Where(o => o.activeInHierarchy && Within(o, root)).ToList())
 				foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour>().ToList())
-					if (!b.awoken)
-					{
-						b.awoken = true;
-						Call(b, "Awake", null);
-					}
+					Wake(b);
+		}
+
+		static void Wake(MonoBehaviour b)
+		{
+			if (!b.awoken)
+			{
+				b.awoken = true;
+				Call(b, "Awake", null);
+			}
 		}
 
 		// A copy named "<name>(Clone)": public fields copied (references to the original's own
