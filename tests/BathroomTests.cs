@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -51,7 +50,7 @@ public class BathroomTests : Play
 		Assert.True(Get("Khancuon").GetComponent<Collider2D>().enabled);
 
 		Run("tap Khancuon");
-		Assert.Equal("khanmat", Get("Khanmat").GetComponent<SpriteRenderer>().sprite.name);
+		Assert.Equal("khanmat", Sprite("Khanmat"));
 		Run("press Khanmat", "move -2 -1");
 		Host.Frames(198);
 		Assert.Equal(99.5f, Get("ProcessBar").GetComponent<Slider>().value);
@@ -62,7 +61,7 @@ public class BathroomTests : Play
 		Assert.True(Get("BtNext").GetComponent<Animator>().enabled);
 		Run("wait 1", "release");
 		Assert.Equal(1, Count("sound smile"));
-		Assert.Single(Host.Objects.Where(o => o.name == "Phaohoa(Clone)"));
+		Assert.Equal(1, Clones("Phaohoa"));
 		Assert.Empty(GameObject.FindGameObjectsWithTag("EffectWater"));
 	}
 }

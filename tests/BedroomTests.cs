@@ -73,7 +73,7 @@ public class BedroomTests : Play
 		Assert.Empty(GameObject.FindGameObjectsWithTag("VetMuoiDot"));
 		Assert.False(Get("Embe").GetComponent<Animator>().GetBool("IsKhoc"));
 		Assert.Equal(1, Count("sound cry stops"));
-		Assert.Single(Host.Objects.Where(o => o.name == "Phaohoa(Clone)"));
+		Assert.Equal(1, Clones("Phaohoa"));
 		Assert.True(Get("HelpDen").activeSelf);
 
 		Run("tap Den", "tap Den");
@@ -81,7 +81,7 @@ public class BedroomTests : Play
 		Assert.True(Get("BtNext").activeSelf);
 		Assert.True(Get("BtNext").GetComponent<Animator>().enabled);
 		Assert.False(Get("HelpDen").activeSelf);
-		Assert.Single(Host.Objects.Where(o => o.name == "DenEff(Clone)"));
+		Assert.Equal(1, Clones("DenEff"));
 	}
 
 	[Fact]

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -7,11 +6,6 @@ public class DiningRoomTests : Play
 	static int Mouth()
 	{
 		return Get("Mieng").GetComponent<Animator>().GetInteger("state");
-	}
-
-	static int Clones(string name)
-	{
-		return Host.Objects.Count(o => o.name == name + "(Clone)");
 	}
 
 	[Fact]

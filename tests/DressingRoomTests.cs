@@ -1,14 +1,8 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class DressingRoomTests : Play
 {
-	static string Sprite(string name)
-	{
-		return Get(name).GetComponent<SpriteRenderer>().sprite.name;
-	}
-
 	[Fact]
 	public void PicksGoThroughOneEffectAtATimeAndSocksChangeAtOnce()
 	{
@@ -18,7 +12,7 @@ public class DressingRoomTests : Play
 		int clicks = Count("sound click");
 		Run("send PhongQuanaoControl SetTypeAo5");
 		Assert.Equal(clicks + 1, Count("sound click"));
-		Assert.Single(Host.Objects.Where(o => o.name == "effAo(Clone)"));
+		Assert.Equal(1, Clones("effAo"));
 		Assert.Equal("ao3", Sprite("effAo(Clone)"));
 		Run("send effAo(Clone) Finish");
 		Assert.Equal("ao3", Sprite("Ao"));

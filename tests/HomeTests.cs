@@ -8,18 +8,17 @@ public class HomeTests : Play
 	public void MusicButtonFlipsTheSettingItsSpriteAndTheMusicAndMutesTheClicks()
 	{
 		Run("wait 6");
-		GameObject music = Get("BtMusic");
 		Assert.True(Get("music").GetComponent<AudioSource>().isPlaying);
-		Assert.Equal("music", music.GetComponent<SpriteRenderer>().sprite.name);
+		Assert.Equal("music", Sprite("BtMusic"));
 
 		Run("tap BtMusic");
 		Assert.Equal(1, PlayerPrefs.GetInt("IsSound"));
-		Assert.Equal("nomusic", music.GetComponent<SpriteRenderer>().sprite.name);
+		Assert.Equal("nomusic", Sprite("BtMusic"));
 		Assert.False(Get("music").GetComponent<AudioSource>().isPlaying);
 
 		Run("tap BtMusic");
 		Assert.Equal(0, PlayerPrefs.GetInt("IsSound"));
-		Assert.Equal("music", music.GetComponent<SpriteRenderer>().sprite.name);
+		Assert.Equal("music", Sprite("BtMusic"));
 		Assert.True(Get("music").GetComponent<AudioSource>().isPlaying);
 
 		Run("tap BtMusic");
@@ -112,7 +111,7 @@ public class HomeTests : Play
 	public void CrossPromotionImageOpensItsStorePageOnceAndHidesOffline()
 	{
 		Run("wait 6");
-		Assert.Equal("first", Get("XmlImage").GetComponent<SpriteRenderer>().sprite.name);
+		Assert.Equal("first", Sprite("XmlImage"));
 		Run("tap XmlImage");
 		Assert.Equal(1, Count("open market://details?id=com.example.firstgame"));
 		Assert.Null(GameObject.Find("XmlImage"));

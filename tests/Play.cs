@@ -37,6 +37,16 @@ public abstract class Play
 		return Host.Objects.First(o => o.name == name);
 	}
 
+	protected static int Clones(string name)
+	{
+		return Host.Objects.Count(o => o.name == name + "(Clone)");
+	}
+
+	protected static string Sprite(string name)
+	{
+		return Get(name).GetComponent<SpriteRenderer>().sprite.name;
+	}
+
 	protected static int Count(string line)
 	{
 		return Host.Trace.Count(l => l == line);

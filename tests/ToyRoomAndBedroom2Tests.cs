@@ -4,16 +4,6 @@ using Xunit;
 
 public class ToyRoomAndBedroom2Tests : Play
 {
-	static int Clones(string name)
-	{
-		return Host.Objects.Count(o => o.name == name + "(Clone)");
-	}
-
-	static string Sprite(string name)
-	{
-		return Get(name).GetComponent<SpriteRenderer>().sprite.name;
-	}
-
 	[Fact]
 	public void ToysBalloonOneAtATimeOtherToyEachTapAndTheBouncingBall()
 	{

@@ -207,7 +207,7 @@ namespace UnityEngine
 		// Destroys the object with its children.
 		static void Kill(GameObject root)
 		{
-			foreach (GameObject o in objects.Where(o => Within(o, root)).ToList().Append(root))
+			foreach (GameObject o in objects.Where(o => Within(o, root)).ToList())
 			{
 				o.destroyed = true;
 				o.components.ForEach(c => c.destroyed = true);
