@@ -419,6 +419,11 @@ public static class Scenes
 		control.isEnd = true;
 		control.menu1 = Inactive(Art(Obj("Menu1", -3f, 0f, -5f), "menu1"));
 		control.menu2 = Inactive(Art(Obj("Menu2", 3f, 0f, -5f), "menu2"));
+		// The end cross-promotion image (isFirst off) on Menu1, in front of it; it wakes when Menu1 is shown.
+		GameObject image = Button("XmlImageEnd", "gotoLink", -3f, -1f);
+		image.transform.parent = control.menu1.transform;
+		image.transform.position = new Vector3(-3f, -1f, -6f);
+		image.AddComponent<XmlImage>().myXmlImage = image.GetComponent<SpriteRenderer>();
 	}
 
 	static GameObject Part(string name, int count)

@@ -55,6 +55,10 @@ public class ToyRoomAndBedroom2Tests : Play
 		Assert.False(Get("Main Camera").GetComponent<FullScreen>().EnableBanner);
 		Assert.True(Get("Menu1").activeSelf);
 		Assert.True(Get("Menu2").activeSelf);
+		Assert.Equal("end", Sprite("XmlImageEnd"));
+		Run("tap XmlImageEnd");
+		Assert.Equal(1, Count("open market://details?id=com.example.endgame"));
+		Assert.Null(GameObject.Find("XmlImageEnd"));
 		Run("send DenEff4(Clone) Finish", "wait 1");
 		Assert.Equal("den4", Sprite("Den"));
 		Assert.Equal("ad: banner hidden", Host.Trace.Last(l => l.StartsWith("ad:")));
