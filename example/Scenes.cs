@@ -79,9 +79,9 @@ public static class Scenes
 		return animator;
 	}
 
-	static GameObject Button(string name, string method, float x, float y, bool active = true)
+	static GameObject Button(string name, string method, float x, float y, bool active = true, float z = 0f, GameObject parent = null)
 	{
-		GameObject o = Art(Box(Obj(name, x, y)), name);
+		GameObject o = Art(Box(Obj(name, x, y, z, parent)), name);
 		ButtonController button = o.AddComponent<ButtonController>();
 		button.Method = method;
 		button.audio_click = Sound(o, "click");
@@ -420,9 +420,7 @@ public static class Scenes
 		control.menu1 = Inactive(Art(Obj("Menu1", -3f, 0f, -5f), "menu1"));
 		control.menu2 = Inactive(Art(Obj("Menu2", 3f, 0f, -5f), "menu2"));
 		// The end cross-promotion image (isFirst off) on Menu1, in front of it; it wakes when Menu1 is shown.
-		GameObject image = Button("XmlImageEnd", "gotoLink", -3f, -1f);
-		image.transform.parent = control.menu1.transform;
-		image.transform.position = new Vector3(-3f, -1f, -6f);
+		GameObject image = Button("XmlImageEnd", "gotoLink", -3f, -1f, z: -6f, parent: control.menu1);
 		image.AddComponent<XmlImage>().myXmlImage = image.GetComponent<SpriteRenderer>();
 	}
 
