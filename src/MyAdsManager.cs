@@ -90,13 +90,12 @@ public class MyAdsManager : MonoBehaviour
 	public static void ShowInterStitial(){
 		if (Application.isEditor)
 			return;
-		// numAdsShow is never incremented here, so this limit only matters if something else
-		// changes it.
 		if (numAdsShow < 4) {
 			// If the ad has not finished loading, the call does nothing and is not queued for
 			// later.
 			if (interstitial.IsLoaded()) {
 				interstitial.Show ();
+				numAdsShow++;
 			}			
 		}
 	}

@@ -36,6 +36,14 @@ public class MenuTests : Play
 		Tap("NextScreen");
 		Assert.Equal("SelectScreen", Application.loadedLevelName);
 		Assert.Equal(2, Count("ad: interstitial shown and closed"));
+
+		// Four interstitials in all; the fifth trip through Loading still loads the room.
+		Run("tap BtRoom4", "wait 0.1");
+		Tap("NextScreen");
+		Run("tap BtRoom4", "wait 0.1");
+		Assert.Equal("Gameplay_Phongan", Application.loadedLevelName);
+		Assert.Equal(5, Count("scene Loading"));
+		Assert.Equal(4, Count("ad: interstitial shown and closed"));
 	}
 
 	[Fact]

@@ -12,6 +12,7 @@ public abstract class Play
 	protected Play()
 	{
 		typeof(MyAdsManager).GetField("bannerView", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		typeof(MyAdsManager).GetField("numAdsShow", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
 		Scenes.Register();
 		Host.Reset();
 		Host.Load("intro");
