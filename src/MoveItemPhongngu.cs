@@ -20,12 +20,15 @@ public class MoveItemPhongngu : MonoBehaviour {
         if (Input.GetMouseButtonDown(0))
         {
             touch = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            // The item jumps to every press, even when the press does not land on it.
-            transform.position = new Vector3(touch.x, touch.y, transform.position.z);
             if (collider2D.OverlapPoint(new Vector2(touch.x, touch.y)))
             {
                 moved = true;
             }
+        }
+        if (moved)
+        {
+            touch = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            transform.position = new Vector3(touch.x, touch.y, transform.position.z);
         }
         if (Input.GetMouseButtonUp(0))
         {

@@ -35,11 +35,14 @@ public class BedroomTests : Play
 		Enter("Gameplay_Phongngu");
 		Assert.Equal(1, Count("sound cry"));
 		Assert.True(Get("Embe").GetComponent<Animator>().GetBool("IsKhoc"));
+		Run("press 2 -2");
+		Assert.Equal(new Vector3(0f, -6f, -3f).ToString(), Get("Votmuoi").transform.position.ToString());
+		Run("release");
 		int[] left = { 4, 4, 3, 2, 1, 0 };
 		foreach (int count in left)
 		{
 			GameObject mosquito = GameObject.Find("muoi(Clone)");
-			Run("press muoi(Clone)");
+			Run("press Votmuoi", "move muoi(Clone)");
 			Assert.True(Math.Abs(Get("Votmuoi").transform.position.x - mosquito.transform.position.x) < 0.5f);
 			Assert.True(mosquito.GetComponent<Animator>().GetBool("IsDie"));
 			Assert.False(mosquito.GetComponent<MuoiFly>().Enablemove);
