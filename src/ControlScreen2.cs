@@ -105,8 +105,9 @@ public class ControlScreen2 : MonoBehaviour {
 			if(showEndOnce)
 			{
 				showEndOnce = false ;
-				Connect = GameObject.Find ("LoadAdsApp").GetComponent<TestConnect> ();
-				if (Connect.Connected) {
+				if (GameObject.Find ("LoadAdsApp") != null)
+					Connect = GameObject.Find ("LoadAdsApp").GetComponent<TestConnect> ();
+				if (Connect != null && Connect.Connected) {
 					MyAdsManager.HideBanner ();
 					GameObject.Find ("Main Camera").GetComponent<FullScreen> ().EnableBanner = false;
 					menu1.SetActive (true);

@@ -14,12 +14,13 @@ public class RemoteControlPolicy : MonoBehaviour {
 
 	void Awake()
 	{
-		// If "LoadAdsApp" is absent, RemoteCtrl and TestConnect stay null and the reads below
-		// throw.
+		// If "LoadAdsApp" is absent, the button and popup are left as they are and Update is
+		// switched off.
 		if (GameObject.Find ("LoadAdsApp")!=null) {
 		RemoteCtrl = GameObject.Find ("LoadAdsApp").GetComponent<LoadRemotePolicy> ();
 				TestConnect = GameObject.Find ("LoadAdsApp").GetComponent<TestConnect> ();
 			}
+		if (RemoteCtrl == null) { enabled = false; return; }
 			
 		if (RemoteCtrl.BtPrivacyShow == LoadRemotePolicy.ParentsControl.Off) {
 			BtPrivacy.SetActive (false);

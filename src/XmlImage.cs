@@ -7,6 +7,7 @@ public class XmlImage : MonoBehaviour {
 	// Use this for initialization
 	void Awake () {
 		
+		if (GameObject.Find ("LoadAdsApp") == null) { this.gameObject.SetActive(false); return; }
 		if (isFirst) {
 			loadXmlImage = GameObject.Find ("LoadAdsApp").GetComponent<LoadXmlImage> ();
 			Testconnect = GameObject.Find ("LoadAdsApp").GetComponent<TestConnect> ();

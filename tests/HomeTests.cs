@@ -93,6 +93,20 @@ public class HomeTests : Play
 	}
 
 	[Fact]
+	public void WithoutLoadAdsAppThePrivacyButtonStaysTheImageHidesAndTheLastLampStillLights()
+	{
+		Run("wait 1");
+		Object.Destroy(GameObject.Find("LoadAdsApp"));
+		Run("wait 5");
+		Assert.True(Get("BtPrivacy").activeSelf);
+		Assert.False(Get("XmlImage").activeSelf);
+		Application.LoadLevel("Gameplay_Phongngu2");
+		Run("wait 0.1", "send Control SetTypeDen4");
+		Assert.Equal(1, Clones("DenEff4"));
+		Assert.False(Get("Menu1").activeSelf);
+	}
+
+	[Fact]
 	public void ServerValuesOffOrAnEmptyIdHideTheButtonThePopupAndTheImage()
 	{
 		string xml = Path.GetTempFileName();
