@@ -102,8 +102,10 @@ public class MyAdsManager : MonoBehaviour
 
 	//goi ham khi Interstitial tat quang cao
 	public void HandleInterstitialClosed(object sender,EventArgs args){
-		// After an interstitial is closed it cannot be shown again, so a new one is created,
-		// hooked to this handler and loaded for the next show.
+		// After an interstitial is closed it cannot be shown again, so it is released and a new
+		// one is created, hooked to this handler and loaded for the next show.
+		interstitial.OnAdClosed -= HandleInterstitialClosed;
+		interstitial.Destroy ();
 		interstitial = new InterstitialAd (INTERSTITITALID);
 		interstitial.OnAdClosed += HandleInterstitialClosed;
 		AdRequest RequestIntertitial = new AdRequest.Builder ().Build ();
