@@ -6,10 +6,6 @@ using UnityEngine;
 public class EffThia : MonoBehaviour
 {
 
-    public EffThia()
-    {
-
-    }
     void Start()
     {
     }

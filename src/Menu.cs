@@ -5,10 +5,6 @@ using UnityEngine;
 /// </summary>
 public class Menu : MonoBehaviour {
 
-    public Menu()
-    {
-
-    }
     void Start()
     {
 

@@ -7,10 +7,6 @@ public class Sceen4_ChooseItemMilk : MonoBehaviour
 {
     public GameObject eff,help;
     bool caneat = true;
-    public Sceen4_ChooseItemMilk()
-    {
-
-    }
 	void Start () {
        
 	}

@@ -5,10 +5,6 @@ using UnityEngine;
 /// </summary>
 public class Bantayeff : MonoBehaviour {
 
-    public Bantayeff()
-    {
-
-    }
     public void SetDiable()
     {
 
