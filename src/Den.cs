@@ -22,7 +22,7 @@ public class Den : MonoBehaviour {
         panel_black.SetActive(true);
         btNext.SetActive(true);
         btNext.GetComponent<Animator>().enabled = true;
-        GameObject new_eff = Instantiate(eff, new Vector3(0f, 0f, -3.0f), Quaternion.identity) as GameObject;
+        Instantiate(eff, new Vector3(0f, 0f, -3.0f), Quaternion.identity);
     }
   
 }

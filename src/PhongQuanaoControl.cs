@@ -53,10 +53,9 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemQuan = true;
             GameObject eff = Instantiate(effTaquan, new Vector3(0f, -5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effQuan>().type = 0;
-            // Random.Range with int bounds excludes the upper bound, so a is 0 to 5 and a smile
-            // follows one pick in six.
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            // Random.Range with int bounds excludes the upper bound, so the roll is 0 to 5 and a
+            // smile follows one pick in six.
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -71,8 +70,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemQuan = true;
             GameObject eff = Instantiate(effTaquan, new Vector3(0f, -5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effQuan>().type = 1;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -86,8 +84,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemQuan = true;
             GameObject eff = Instantiate(effTaquan, new Vector3(0f, -5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effQuan>().type = 2;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -101,8 +98,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemQuan = true;
             GameObject eff = Instantiate(effTaquan, new Vector3(0f, -5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effQuan>().type = 3;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -120,8 +116,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemAo = true;
             GameObject eff = Instantiate(effAo, new Vector3(-4f, -2.5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_AoEffect>().type = 0;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -135,8 +130,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemAo = true;
             GameObject eff = Instantiate(effAo, new Vector3(-4f, -2.5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_AoEffect>().type = 1;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -150,8 +144,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemAo = true;
             GameObject eff = Instantiate(effAo, new Vector3(-4f, -2.5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_AoEffect>().type = 2;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -165,8 +158,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemAo = true;
             GameObject eff = Instantiate(effAo, new Vector3(-4f, -2.5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_AoEffect>().type = 3;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -180,8 +172,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemAo = true;
             GameObject eff = Instantiate(effAo, new Vector3(-4f, -2.5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_AoEffect>().type = 4;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -195,8 +186,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemAo = true;
             GameObject eff = Instantiate(effAo, new Vector3(-4f, -2.5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_AoEffect>().type = 5;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -210,8 +200,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemAo = true;
             GameObject eff = Instantiate(effAo, new Vector3(-4f, -2.5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_AoEffect>().type = 6;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -225,8 +214,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemAo = true;
             GameObject eff = Instantiate(effAo, new Vector3(-4f, -2.5f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_AoEffect>().type = 7;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -243,8 +231,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemMu = true;
             GameObject eff = Instantiate(effMu, new Vector3(0f, -6f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effMu>().type = 0;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -258,8 +245,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemMu = true;
             GameObject eff = Instantiate(effMu, new Vector3(0f, -6f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effMu>().type = 1;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -273,8 +259,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemMu = true;
             GameObject eff = Instantiate(effMu, new Vector3(0f, -6f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effMu>().type = 2;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -288,8 +273,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemMu = true;
             GameObject eff = Instantiate(effMu, new Vector3(0f, -6f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effMu>().type = 3;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -303,8 +287,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemMu = true;
             GameObject eff = Instantiate(effMu, new Vector3(0f, -6f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effMu>().type = 4;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -318,8 +301,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemMu = true;
             GameObject eff = Instantiate(effMu, new Vector3(0f, -6f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effMu>().type = 5;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -333,8 +315,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemMu = true;
             GameObject eff = Instantiate(effMu, new Vector3(0f, -6f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effMu>().type = 6;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }
@@ -348,8 +329,7 @@ public class PhongQuanaoControl : MonoBehaviour
             ChooseItemMu = true;
             GameObject eff = Instantiate(effMu, new Vector3(0f, -6f, -2f), Quaternion.identity) as GameObject;
             eff.GetComponent<Screen2_effMu>().type = 7;
-            int a = UnityEngine.Random.Range(0, 6);
-            if (a == 1)
+            if (UnityEngine.Random.Range(0, 6) == 1)
             {
                 canSmile = true;
             }

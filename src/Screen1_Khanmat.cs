@@ -80,7 +80,7 @@ public class Screen1_Khanmat : MonoBehaviour {
 			// Each foam object touched is swapped for an OJBot copy; on the fifth, the tap gets
 			// the matching clean type and is enabled.
 			if(type_clean=="TaobotDaugoi" || type_clean=="TaobotBody"){
-				GameObject bot=Instantiate(OJBot,other.gameObject.transform.position,Quaternion.identity)as GameObject;
+				Instantiate(OJBot,other.gameObject.transform.position,Quaternion.identity);
 				Destroy(other.gameObject);
 				// The counter stops at 5, so extra touches after that do not count again.
 				if(botDaugoi<5){
