@@ -1,6 +1,3 @@
-#region
-#endregion
-
 namespace GoogleMobileAds.Api
 {
     /// <summary>
